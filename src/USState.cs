@@ -637,7 +637,7 @@ namespace Erp.Proxy.BO
         public Erp.BO.USStateListDataSet Get1099StateList(string whereClause) {
             this.HandleContractInitCall(true);
             if (Ice.Diagnostics.DataTracer.TraceVerbose) {
-                this.AddTraceParam("whereClause", "System.String", "", ((object)(whereClause)));
+                this.AddTraceParam("whereClause", "System.String", "", whereClause);
             }
             Erp.BO.USStateListDataSet returnDS = new Erp.BO.USStateListDataSet();
             for (this.RetryCount = this.OperationRetryCount; (this.RetryCount >= 0); this.RetryCount = this.HandlePrepareForRetry()) {
@@ -650,7 +650,7 @@ namespace Erp.Proxy.BO
                         Ice.DatasetAdapter.Copy(retVal, returnDS);
                     }
                     if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateListDataSet", "", ((object)(returnDS.Copy())));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateListDataSet", "", returnDS.Copy());
                     }
                     break;
                 }
@@ -669,7 +669,7 @@ namespace Erp.Proxy.BO
         public Erp.BO.USStateDataSet GetByID(string us1099State) {
             this.HandleContractInitCall(true);
             if (Ice.Diagnostics.DataTracer.TraceVerbose) {
-                this.AddTraceParam("us1099State", "System.String", "", ((object)(us1099State)));
+                this.AddTraceParam("us1099State", "System.String", "", us1099State);
             }
             Erp.BO.USStateDataSet returnDS = new Erp.BO.USStateDataSet();
             for (this.RetryCount = this.OperationRetryCount; (this.RetryCount >= 0); this.RetryCount = this.HandlePrepareForRetry()) {
@@ -682,7 +682,7 @@ namespace Erp.Proxy.BO
                         Ice.DatasetAdapter.Copy(retVal, returnDS);
                     }
                     if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateDataSet", "", ((object)(returnDS.Copy())));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateDataSet", "", returnDS.Copy());
                     }
                     break;
                 }
@@ -702,10 +702,10 @@ namespace Erp.Proxy.BO
             morePages = false;
             this.HandleContractInitCall(true);
             if (Ice.Diagnostics.DataTracer.TraceVerbose) {
-                this.AddTraceParam("whereClause", "System.String", "", ((object)(whereClause)));
-                this.AddTraceParam("pageSize", "System.Int32", "", ((object)(pageSize)));
-                this.AddTraceParam("absolutePage", "System.Int32", "", ((object)(absolutePage)));
-                this.AddTraceParam("morePages", "System.Boolean", "out", ((object)(morePages)));
+                this.AddTraceParam("whereClause", "System.String", "", whereClause);
+                this.AddTraceParam("pageSize", "System.Int32", "", pageSize);
+                this.AddTraceParam("absolutePage", "System.Int32", "", absolutePage);
+                this.AddTraceParam("morePages", "System.Boolean", "out", morePages);
             }
             Erp.BO.USStateListDataSet returnDS = new Erp.BO.USStateListDataSet();
             for (this.RetryCount = this.OperationRetryCount; (this.RetryCount >= 0); this.RetryCount = this.HandlePrepareForRetry()) {
@@ -718,8 +718,8 @@ namespace Erp.Proxy.BO
                         Ice.DatasetAdapter.Copy(retVal, returnDS);
                     }
                     if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateListDataSet", "", ((object)(returnDS.Copy())));
-                        this.AddTraceReturnValue("morePages", "System.Boolean", "out", ((object)(morePages)));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateListDataSet", "", returnDS.Copy());
+                        this.AddTraceReturnValue("morePages", "System.Boolean", "out", morePages);
                     }
                     break;
                 }
@@ -739,10 +739,10 @@ namespace Erp.Proxy.BO
             morePages = false;
             this.HandleContractInitCall(true);
             if (Ice.Diagnostics.DataTracer.TraceVerbose) {
-                this.AddTraceParam("whereClauseUSState", "System.String", "", ((object)(whereClauseUSState)));
-                this.AddTraceParam("pageSize", "System.Int32", "", ((object)(pageSize)));
-                this.AddTraceParam("absolutePage", "System.Int32", "", ((object)(absolutePage)));
-                this.AddTraceParam("morePages", "System.Boolean", "out", ((object)(morePages)));
+                this.AddTraceParam("whereClauseUSState", "System.String", "", whereClauseUSState);
+                this.AddTraceParam("pageSize", "System.Int32", "", pageSize);
+                this.AddTraceParam("absolutePage", "System.Int32", "", absolutePage);
+                this.AddTraceParam("morePages", "System.Boolean", "out", morePages);
             }
             Erp.BO.USStateDataSet returnDS = new Erp.BO.USStateDataSet();
             for (this.RetryCount = this.OperationRetryCount; (this.RetryCount >= 0); this.RetryCount = this.HandlePrepareForRetry()) {
@@ -755,8 +755,8 @@ namespace Erp.Proxy.BO
                         Ice.DatasetAdapter.Copy(retVal, returnDS);
                     }
                     if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateDataSet", "", ((object)(returnDS.Copy())));
-                        this.AddTraceReturnValue("morePages", "System.Boolean", "out", ((object)(morePages)));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateDataSet", "", returnDS.Copy());
+                        this.AddTraceReturnValue("morePages", "System.Boolean", "out", morePages);
                     }
                     break;
                 }
@@ -775,7 +775,7 @@ namespace Erp.Proxy.BO
         public Erp.BO.USStateDataSet GetBySysRowID(System.Guid id) {
             this.HandleContractInitCall(true);
             if (Ice.Diagnostics.DataTracer.TraceVerbose) {
-                this.AddTraceParam("id", "System.Guid", "", ((object)(id)));
+                this.AddTraceParam("id", "System.Guid", "", id);
             }
             Erp.BO.USStateDataSet returnDS = new Erp.BO.USStateDataSet();
             for (this.RetryCount = this.OperationRetryCount; (this.RetryCount >= 0); this.RetryCount = this.HandlePrepareForRetry()) {
@@ -788,7 +788,7 @@ namespace Erp.Proxy.BO
                         Ice.DatasetAdapter.Copy(retVal, returnDS);
                     }
                     if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateDataSet", "", ((object)(returnDS.Copy())));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateDataSet", "", returnDS.Copy());
                     }
                     break;
                 }
@@ -807,7 +807,7 @@ namespace Erp.Proxy.BO
         public Erp.BO.USStateDataSet GetBySysRowIDs(global::System.Collections.Generic.List<global::System.Guid> ids) {
             this.HandleContractInitCall(true);
             if (Ice.Diagnostics.DataTracer.TraceVerbose) {
-                this.AddTraceParam("ids", "System.Collections.Generic.List<System.Guid>", "", ((object)(ids)));
+                this.AddTraceParam("ids", "System.Collections.Generic.List<System.Guid>", "", ids);
             }
             Erp.BO.USStateDataSet returnDS = new Erp.BO.USStateDataSet();
             for (this.RetryCount = this.OperationRetryCount; (this.RetryCount >= 0); this.RetryCount = this.HandlePrepareForRetry()) {
@@ -820,7 +820,7 @@ namespace Erp.Proxy.BO
                         Ice.DatasetAdapter.Copy(retVal, returnDS);
                     }
                     if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateDataSet", "", ((object)(returnDS.Copy())));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.USStateDataSet", "", returnDS.Copy());
                     }
                     break;
                 }
@@ -840,10 +840,10 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if (Ice.Diagnostics.DataTracer.TraceVerbose) {
                 if ((Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level >= System.Diagnostics.TraceLevel.Info)) {
-                    this.AddTraceParam("ds", "Erp.BO.USStateDataSet", "ref", ((object)(ds.Copy())));
+                    this.AddTraceParam("ds", "Erp.BO.USStateDataSet", "ref", ds.Copy());
                 }
                 else {
-                    this.AddTraceParam("ds", "Erp.BO.USStateDataSet", "ref", ((object)(ds.Clone())));
+                    this.AddTraceParam("ds", "Erp.BO.USStateDataSet", "ref", ds.Clone());
                 }
             }
             Erp.Tablesets.USStateTableset inDS = new Erp.Tablesets.USStateTableset();
@@ -858,7 +858,7 @@ namespace Erp.Proxy.BO
                         Ice.DatasetAdapter.Copy(inDS, ds);
                     }
                     if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) {
-                        this.AddTraceReturnValue("ds", "Erp.Tablesets.USStateTableset", "out", ((object)(ds.Copy())));
+                        this.AddTraceReturnValue("ds", "Erp.Tablesets.USStateTableset", "out", ds.Copy());
                     }
                     break;
                 }
@@ -878,14 +878,14 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if (Ice.Diagnostics.DataTracer.TraceVerbose) {
                 if ((Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level >= System.Diagnostics.TraceLevel.Info)) {
-                    this.AddTraceParam("ds", "Erp.BO.UpdExtUSStateDataSet", "ref", ((object)(ds.Copy())));
+                    this.AddTraceParam("ds", "Erp.BO.UpdExtUSStateDataSet", "ref", ds.Copy());
                 }
                 else {
-                    this.AddTraceParam("ds", "Erp.BO.UpdExtUSStateDataSet", "ref", ((object)(ds.Clone())));
+                    this.AddTraceParam("ds", "Erp.BO.UpdExtUSStateDataSet", "ref", ds.Clone());
                 }
-                this.AddTraceParam("continueProcessingOnError", "System.Boolean", "", ((object)(continueProcessingOnError)));
-                this.AddTraceParam("rollbackParentOnChildError", "System.Boolean", "", ((object)(rollbackParentOnChildError)));
-                this.AddTraceParam("errorsOccurred", "System.Boolean", "out", ((object)(errorsOccurred)));
+                this.AddTraceParam("continueProcessingOnError", "System.Boolean", "", continueProcessingOnError);
+                this.AddTraceParam("rollbackParentOnChildError", "System.Boolean", "", rollbackParentOnChildError);
+                this.AddTraceParam("errorsOccurred", "System.Boolean", "out", errorsOccurred);
             }
             Ice.BOUpdErrorDataSet returnDS = new Ice.BOUpdErrorDataSet();
             Erp.Tablesets.UpdExtUSStateTableset inDS = new Erp.Tablesets.UpdExtUSStateTableset();
@@ -903,9 +903,9 @@ namespace Erp.Proxy.BO
                         Ice.DatasetAdapter.CopySparsely(inDS, ds);
                     }
                     if (Ice.Diagnostics.DataTracer.TraceVerbose && Ice.Diagnostics.DataTracer.ReturnDataVerbose) {
-                        this.AddTraceReturnValue("returnDS", "BOUpdErrorDataSet", "", ((object)(((System.Data.DataSet)(returnDS)).Copy())));
-                        this.AddTraceReturnValue("errorsOccurred", "System.Boolean", "out", ((object)(errorsOccurred)));
-                        this.AddTraceReturnValue("ds", "Erp.Tablesets.UpdExtUSStateTableset", "out", ((object)(ds.Copy())));
+                        this.AddTraceReturnValue("returnDS", "BOUpdErrorDataSet", "", returnDS.Copy());
+                        this.AddTraceReturnValue("errorsOccurred", "System.Boolean", "out", errorsOccurred);
+                        this.AddTraceReturnValue("ds", "Erp.Tablesets.UpdExtUSStateTableset", "out", ds.Copy());
                     }
                     break;
                 }
